@@ -1,0 +1,36 @@
+using System;
+using Resto.Front.Api;
+using Serilog.Core;
+using Serilog.Events;
+
+namespace Plugin.Extension.LogEventSinks
+{
+    /// <summary>
+    /// Forwards Serilog events to PluginContext.Log. Only Error and Information keep their level.
+    /// Verbose, Debug, Warning and Fatal all go out as Warn.
+    /// </summary>
+    public class IikoSink : ILogEventSink
+    {
+        private readonly IFormatProvider _formatProvider;
+        public IikoSink(IFormatProvider formatProvider)
+        {
+            _formatProvider = formatProvider;
+        }
+
+        public void Emit(LogEvent logEvent)
+        {
+            // A null format provider renders the message with the current culture.
+            var message = logEvent.RenderMessage(_formatProvider);
+            // The exception is passed along only for Error events. Other levels keep just the
+            // rendered text.
+            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception !=null)
+                PluginContext.Log.Error(message, logEvent.Exception);
+            else if (logEvent.Level == LogEventLevel.Error)
+                PluginContext.Log.Error(message);
+            else if(logEvent.Level == LogEventLevel.Information )
+                PluginContext.Log.Info(message);
+            else
+                PluginContext.Log.Warn(message);
+        }
+    }
+}
