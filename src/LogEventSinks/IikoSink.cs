@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Resto.Front.Api;
 using Serilog.Core;
 using Serilog.Events;
@@ -20,7 +21,7 @@ namespace Plugin.Extension.LogEventSinks
         public void Emit(LogEvent logEvent)
         {
             // A null format provider renders the message with the current culture.
-            var message = logEvent.RenderMessage(_formatProvider);
+            var message = logEvent.RenderMessage(_formatProvider ?? CultureInfo.CurrentCulture);
             // The exception is passed along only for Error events. Other levels keep just the
             // rendered text.
             if (logEvent.Level == LogEventLevel.Error && logEvent.Exception !=null)
