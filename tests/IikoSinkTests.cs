@@ -30,7 +30,7 @@ namespace Plugin.Extension.Tests
             Assert.Equal("ERROR Total 3", Log(LogEventLevel.Error, null, 3));
             Assert.Equal("WARN Total 3", Log(LogEventLevel.Warning, null, 3));
             Assert.Equal("WARN Total 3", Log(LogEventLevel.Debug, null, 3));
-            Assert.Equal("WARN Total 3", Log(LogEventLevel.Fatal, exception, 3));
+            Assert.Equal($"ERROR Total 3 {exception}", Log(LogEventLevel.Fatal, exception, 3));
         }
 
         [Fact]

@@ -8,7 +8,7 @@ namespace Plugin.Extension.LogEventSinks
 {
     /// <summary>
     /// Forwards Serilog events to PluginContext.Log. Only Error and Information keep their level.
-    /// Verbose, Debug, Warning and Fatal all go out as Warn.
+    /// Fatal goes out as Error; Verbose, Debug and Warning go out as Warn.
     /// </summary>
     public class IikoSink : ILogEventSink
     {
@@ -22,11 +22,11 @@ namespace Plugin.Extension.LogEventSinks
         {
             // A null format provider renders the message with the current culture.
             var message = logEvent.RenderMessage(_formatProvider ?? CultureInfo.CurrentCulture);
-            // The exception is passed along only for Error events. Other levels keep just the
+            // The exception is passed along only for Error and Fatal events. Other levels keep just the
             // rendered text.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception !=null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception !=null)
                 PluginContext.Log.Error(message, logEvent.Exception);
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
                 PluginContext.Log.Error(message);
             else if(logEvent.Level == LogEventLevel.Information )
                 PluginContext.Log.Info(message);
